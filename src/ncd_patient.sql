@@ -1,0 +1,10 @@
+CREATE TABLE ncd_patient (
+  hn VARCHAR(20) NOT NULL PRIMARY KEY,
+  sex INT NOT NULL,
+  age INT NOT NULL,
+  cr DOUBLE NOT NULL,
+  cho INT NOT NULL,
+  bp INT NOT NULL,
+  smoke CHAR(1) NOT NULL,
+  dm INT NOT NULL
+);
