@@ -34,35 +34,19 @@ namespace NCD_Notify.Tests
             }
         }
 
-        [Fact]
-        public void Save_WithEmptyField_AsksToFillInAndWritesNothing()
+        [Theory]
+        [InlineData("txtDBName", "", "ผลการตรวจสอบ: กรุณณากรอกข้อมูลให้ครบถ้วนครับ")]
+        [InlineData("txtPassword", "wrong-password", "ตรวจสอบการเชื่อมต่อฐานข้อมูล: ไม่สามารถเชื่อมต่อฐานข้อมูลได้ เนื่องจาก ")]
+        public void Save_WithEmptyFieldOrRefusingServer_ShowsErrorAndWritesNothing(string field, string value, string error)
         {
             string before = File.ReadAllText(ConfigFile);
             using (frmConnection form = ShowSettings())
             using (WindowDriver driver = new WindowDriver())
             {
-                form.Controls["txtDBName"].Text = "";
+                form.Controls[field].Text = value;
                 Click(form, "btnTest");
 
-                Assert.Equal(new[] { "ผลการตรวจสอบ: กรุณณากรอกข้อมูลให้ครบถ้วนครับ" }, driver.MessageBoxes);
-                Assert.False(form.IsDisposed);
-            }
-            Assert.Equal(before, File.ReadAllText(ConfigFile));
-            Assert.False(Program.OpenDetailFormOnClose);
-        }
-
-        [Fact]
-        public void Save_WhenServerRefuses_ShowsConnectErrorAndWritesNothing()
-        {
-            string before = File.ReadAllText(ConfigFile);
-            using (frmConnection form = ShowSettings())
-            using (WindowDriver driver = new WindowDriver())
-            {
-                form.Controls["txtPassword"].Text = "wrong-password";
-                Click(form, "btnTest");
-
-                string shown = Assert.Single(driver.MessageBoxes);
-                Assert.StartsWith("ตรวจสอบการเชื่อมต่อฐานข้อมูล: ไม่สามารถเชื่อมต่อฐานข้อมูลได้ เนื่องจาก ", shown);
+                Assert.StartsWith(error, Assert.Single(driver.MessageBoxes));
                 Assert.False(form.IsDisposed);
             }
             Assert.Equal(before, File.ReadAllText(ConfigFile));
