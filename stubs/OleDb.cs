@@ -11,8 +11,6 @@ namespace System.Data.OleDb
 {
     public sealed class OleDbConnection
     {
-        private ConnectionState state = ConnectionState.Closed;
-
         public OleDbConnection(string connectionString)
         {
             foreach (string part in connectionString.Split(';'))
@@ -27,19 +25,16 @@ namespace System.Data.OleDb
 
         internal string DataBase { get; private set; }
 
-        public ConnectionState State
-        {
-            get { return state; }
-        }
+        public ConnectionState State { get; private set; }
 
         public void Open()
         {
-            state = ConnectionState.Open;
+            State = ConnectionState.Open;
         }
 
         public void Close()
         {
-            state = ConnectionState.Closed;
+            State = ConnectionState.Closed;
         }
     }
 
@@ -85,12 +80,13 @@ namespace System.Data.OleDb
                 throw new OleDbException("No value given for one or more required parameters: '" + column + "'.");
             }
 
+            int id = int.Parse(m.Groups[3].Value);
             DataTable table = dataSet.Tables.Add(srcTable);
             table.Columns.Add(column, typeof(string));
             for (int i = 1; i < lines.Length; i++)
             {
                 string[] cells = lines[i].Split(',');
-                if (int.Parse(cells[idIndex]) == int.Parse(m.Groups[3].Value))
+                if (int.Parse(cells[idIndex]) == id)
                 {
                     table.Rows.Add(cells[columnIndex]);
                 }
