@@ -235,11 +235,17 @@ namespace NCD_Notify
            openConnection();
            OleDbDataAdapter da = new OleDbDataAdapter(sql, cvdCon);
            DataSet ds = new DataSet();
-           da.Fill(ds, "tbRisk");
+           string val;
+           try
+           {
+               da.Fill(ds, "tbRisk");
 
-           string val = ds.Tables[0].Rows[0][0].ToString();
-
-           closeConnection();
+               val = ds.Tables[0].Rows[0][0].ToString();
+           }
+           finally
+           {
+               closeConnection();
+           }
 
            return val;
        }

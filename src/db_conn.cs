@@ -90,8 +90,14 @@ namespace NCD_Notify
             openConnection();
             MySqlDataAdapter da = new MySqlDataAdapter(sql, conndb);
             DataSet ds = new DataSet();
-            da.Fill(ds, tblName);
-            closeConnection();
+            try
+            {
+                da.Fill(ds, tblName);
+            }
+            finally
+            {
+                closeConnection();
+            }
             return ds.Tables[0];
         }
 
@@ -104,11 +110,17 @@ namespace NCD_Notify
             openConnection();
             MySqlDataAdapter da = new MySqlDataAdapter(sql, conndb);
             DataSet ds = new DataSet();
-            da.Fill(ds, tblName);
+            string val;
+            try
+            {
+                da.Fill(ds, tblName);
 
-            string val = ds.Tables[0].Rows[0][0].ToString();
-
-            closeConnection();
+                val = ds.Tables[0].Rows[0][0].ToString();
+            }
+            finally
+            {
+                closeConnection();
+            }
 
             return val;
         }

@@ -103,6 +103,7 @@ namespace NCD_Notify
                     // The settings are saved only after this open succeeds. A failure jumps to the
                     // outer catch and nothing is written.
                     conndb.Open();
+                    conndb.Close();
 
                     if (txtHost.Text.Length > 0 && txtDBName.Text.Length > 0 && txtUsername.Text.Length > 0 && txtPassword.Text.Length > 0)
                     {
