@@ -235,17 +235,16 @@ namespace NCD_Notify
            openConnection();
            OleDbDataAdapter da = new OleDbDataAdapter(sql, cvdCon);
            DataSet ds = new DataSet();
-           string val;
            try
            {
                da.Fill(ds, "tbRisk");
-
-               val = ds.Tables[0].Rows[0][0].ToString();
            }
            finally
            {
                closeConnection();
            }
+
+           string val = ds.Tables[0].Rows[0][0].ToString();
 
            return val;
        }

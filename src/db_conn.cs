@@ -110,17 +110,16 @@ namespace NCD_Notify
             openConnection();
             MySqlDataAdapter da = new MySqlDataAdapter(sql, conndb);
             DataSet ds = new DataSet();
-            string val;
             try
             {
                 da.Fill(ds, tblName);
-
-                val = ds.Tables[0].Rows[0][0].ToString();
             }
             finally
             {
                 closeConnection();
             }
+
+            string val = ds.Tables[0].Rows[0][0].ToString();
 
             return val;
         }
