@@ -27,7 +27,7 @@ namespace NCD_Notify
             this.txtPassword = new System.Windows.Forms.TextBox();
             this.label4 = new System.Windows.Forms.Label();
             this.btnMinimize = new System.Windows.Forms.Button();
-            this.btnSave = new System.Windows.Forms.Button();
+            this.btnClose = new System.Windows.Forms.Button();
             this.btnTest = new System.Windows.Forms.Button();
             this.cboRunStartup = new System.Windows.Forms.CheckBox();
             this.SuspendLayout();
@@ -110,18 +110,18 @@ namespace NCD_Notify
             this.btnMinimize.UseVisualStyleBackColor = true;
             this.btnMinimize.Click += new System.EventHandler(this.btnMinimize_Click);
             // 
-            // btnSave
+            // btnClose
             // 
-            this.btnSave.Image = global::NCD_Notify.Properties.Resources.Close2;
-            this.btnSave.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.btnSave.Location = new System.Drawing.Point(290, 248);
-            this.btnSave.Name = "btnSave";
-            this.btnSave.Size = new System.Drawing.Size(100, 33);
-            this.btnSave.TabIndex = 9;
-            this.btnSave.Text = "ปิดโปรแกรม";
-            this.btnSave.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.btnSave.UseVisualStyleBackColor = true;
-            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            this.btnClose.Image = global::NCD_Notify.Properties.Resources.Close2;
+            this.btnClose.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnClose.Location = new System.Drawing.Point(290, 248);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(100, 33);
+            this.btnClose.TabIndex = 9;
+            this.btnClose.Text = "ปิดโปรแกรม";
+            this.btnClose.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.btnClose.UseVisualStyleBackColor = true;
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
             // btnTest
             // 
@@ -153,7 +153,7 @@ namespace NCD_Notify
             this.ClientSize = new System.Drawing.Size(402, 293);
             this.Controls.Add(this.cboRunStartup);
             this.Controls.Add(this.btnMinimize);
-            this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.btnClose);
             this.Controls.Add(this.btnTest);
             this.Controls.Add(this.txtPassword);
             this.Controls.Add(this.label4);
@@ -186,7 +186,7 @@ namespace NCD_Notify
         private System.Windows.Forms.TextBox txtPassword;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Button btnTest;
-        private System.Windows.Forms.Button btnSave;
+        private System.Windows.Forms.Button btnClose;
         private System.Windows.Forms.Button btnMinimize;
         private System.Windows.Forms.CheckBox cboRunStartup;
     }

@@ -29,9 +29,9 @@ namespace NCD_Notify
         StringBuilder  sb = new StringBuilder();
 
         /// <summary>
-        /// Despite its name, this button quits the whole application.
+        /// Quits the whole application.
         /// </summary>
-        private void btnSave_Click(object sender, EventArgs e)
+        private void btnClose_Click(object sender, EventArgs e)
       {
         Application.Exit();
       }
@@ -181,7 +181,7 @@ namespace NCD_Notify
 
         /// <summary>
         /// Closes this form but still tells Program to continue into the detail form, unlike
-        /// btnSave which exits.
+        /// btnClose which exits.
         /// </summary>
         private void btnMinimize_Click(object sender, EventArgs e)
         {

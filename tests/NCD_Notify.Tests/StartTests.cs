@@ -38,7 +38,7 @@ namespace NCD_Notify.Tests
         public void Start_WithSavedSettings_GoesStraightToNotificationWindow()
         {
             Config(6, "2");
-            RunMain("btnSave");
+            RunMain("btnClose");
             Assert.Equal(new[] { "frmDetail", "2 patients" }, opened);
         }
 
@@ -52,7 +52,7 @@ namespace NCD_Notify.Tests
         [Fact]
         public void CloseProgram_ExitsWithoutNotificationWindow()
         {
-            RunMain("btnSave");
+            RunMain("btnClose");
             Assert.Equal(new[] { "frmConnection" }, opened);
             Assert.False(Program.OpenDetailFormOnClose);
         }
