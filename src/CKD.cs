@@ -27,13 +27,12 @@ namespace NCD_Notify
             {
                 Kscr = 0.9;
                 A = 141;
-                // The creatinine cut-off equals Kscr, so the exponent changes where Scr/Kscr
-                // crosses 1.
-                if (Cr <= 0.9) // ค่าน้อยกว่าหรือเท่ากับ 0.9
+                // The exponent changes where Scr/Kscr crosses 1.
+                if (Cr <= Kscr) // ค่าน้อยกว่าหรือเท่ากับ 0.9
                 {
                     Cons = -0.411;
                 }
-                else if (Cr > 0.9) // ค่ามากกว่า 0.9
+                else if (Cr > Kscr) // ค่ามากกว่า 0.9
                 {
                     Cons = -1.209;
                 }
@@ -44,11 +43,11 @@ namespace NCD_Notify
                 {
                     Kscr = 0.7;
                     A = 144;
-                    if (Cr <= 0.7)  // ค่าน้อยกว่า 0.7
+                    if (Cr <= Kscr)  // ค่าน้อยกว่า 0.7
                     {
                         Cons = -0.329;
                     }
-                    else if (Cr > 0.7)  // ค่ามากกว่า 0.7
+                    else if (Cr > Kscr)  // ค่ามากกว่า 0.7
                     {
                         Cons = -1.209;
                     }
