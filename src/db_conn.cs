@@ -33,13 +33,13 @@ namespace NCD_Notify
                 if (element.Name == "connectionStrings")
                 {
                     strConn.Append("Server=");
-                    strConn.Append(element.FirstChild.Attributes[1].Value.ToString());
+                    strConn.Append(element.FirstChild.Attributes[1].Value);
                     strConn.Append(";Database=");
-                    strConn.Append(element.FirstChild.Attributes[2].Value.ToString());
+                    strConn.Append(element.FirstChild.Attributes[2].Value);
                     strConn.Append(";User ID=");
-                    strConn.Append(element.FirstChild.Attributes[3].Value.ToString());
+                    strConn.Append(element.FirstChild.Attributes[3].Value);
                     strConn.Append(";Password=");
-                    strConn.Append(element.FirstChild.Attributes[4].Value.ToString());
+                    strConn.Append(element.FirstChild.Attributes[4].Value);
                     strConn.Append(";");
                 }
             }

@@ -49,12 +49,12 @@ namespace NCD_Notify
                 {
                     if (element.Name == "connectionStrings")
                     {
-                        txtHost.Text = element.FirstChild.Attributes[1].Value.ToString();
-                        txtDBName.Text = element.FirstChild.Attributes[2].Value.ToString();
-                        txtUsername.Text = element.FirstChild.Attributes[3].Value.ToString();
-                        txtPassword.Text = element.FirstChild.Attributes[4].Value.ToString();
-                        strStart = element.FirstChild.Attributes[6].Value.ToString();
-                        strStartUp = element.FirstChild.Attributes[7].Value.ToString();
+                        txtHost.Text = element.FirstChild.Attributes[1].Value;
+                        txtDBName.Text = element.FirstChild.Attributes[2].Value;
+                        txtUsername.Text = element.FirstChild.Attributes[3].Value;
+                        txtPassword.Text = element.FirstChild.Attributes[4].Value;
+                        strStart = element.FirstChild.Attributes[6].Value;
+                        strStartUp = element.FirstChild.Attributes[7].Value;
                     }
                 
                 }
@@ -156,7 +156,7 @@ namespace NCD_Notify
                    }
                    catch (Exception ex)
                    {
-                       MessageBox.Show("ไม่สามารถบันทึกการเชื่อมต่อได้ เนื่องจาก " + ex.Message.ToString() + " กรุณาตรวจสอบรายละเอียดการเชื่อมต่ออีกครั้ง หรือติดต่อ Admin", "ตรวจสอบการเชื่อมต่อฐานข้อมูล", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                       MessageBox.Show("ไม่สามารถบันทึกการเชื่อมต่อได้ เนื่องจาก " + ex.Message + " กรุณาตรวจสอบรายละเอียดการเชื่อมต่ออีกครั้ง หรือติดต่อ Admin", "ตรวจสอบการเชื่อมต่อฐานข้อมูล", MessageBoxButtons.OK, MessageBoxIcon.Error);
                    }
                }
                else
@@ -168,7 +168,7 @@ namespace NCD_Notify
                 }
                 catch (Exception e1)
                 {
-                    MessageBox.Show("ไม่สามารถเชื่อมต่อฐานข้อมูลได้ เนื่องจาก " + e1.Message.ToString() + " กรุณาตรวจสอบรายละเอียดการเชื่อมต่ออีกครั้ง หรือติดต่อ Admin", "ตรวจสอบการเชื่อมต่อฐานข้อมูล", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("ไม่สามารถเชื่อมต่อฐานข้อมูลได้ เนื่องจาก " + e1.Message + " กรุณาตรวจสอบรายละเอียดการเชื่อมต่ออีกครั้ง หรือติดต่อ Admin", "ตรวจสอบการเชื่อมต่อฐานข้อมูล", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
 
             }
