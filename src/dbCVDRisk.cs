@@ -244,9 +244,7 @@ namespace NCD_Notify
                closeConnection();
            }
 
-           string val = ds.Tables[0].Rows[0][0].ToString();
-
-           return val;
+           return ds.Tables[0].Rows[0][0].ToString();
        }
 
     }
